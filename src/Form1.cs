@@ -79,6 +79,9 @@ namespace tekito
             if (printDialog1.ShowDialog() == DialogResult.OK)
             {
                 // 印刷開始
+                // The preview may leave its own controller on the document, so the job is sent to
+                // the printer explicitly, with the usual progress dialog.
+                printDocument1.PrintController = new PrintControllerWithStatusDialog(new StandardPrintController());
                 printDocument1.Print();
             }
         }
@@ -91,15 +94,17 @@ namespace tekito
             int i;
 
             // 印刷範囲の外枠
-            RectangleF rectPage = new RectangleF(e.Graphics.VisibleClipBounds.Location, e.Graphics.VisibleClipBounds.Size);
-            // Some drivers report the clip bounds in portrait even when Landscape is set, so width
-            // and height are swapped here to keep the layout in the landscape frame. If this is
-            // removed, a landscape page is cut into cells as if it were tall.
+            // Some printer Graphics report an empty clip; the page bounds are in the same units.
+            RectangleF bounds = e.Graphics.VisibleClipBounds.IsEmpty ? e.PageBounds : e.Graphics.VisibleClipBounds;
+            RectangleF rectPage = new RectangleF(bounds.Location, bounds.Size);
+            // Some drivers report the clip or page bounds in portrait even when Landscape is set,
+            // so width and height are swapped here to keep the layout in the landscape frame. If
+            // this is removed, a landscape page is cut into cells as if it were tall.
             if (printDocument1.DefaultPageSettings.Landscape && rectPage.Width < rectPage.Height) {
-                rectPage.X = e.Graphics.VisibleClipBounds.Y;
-                rectPage.Y = e.Graphics.VisibleClipBounds.X;
-                rectPage.Width = e.Graphics.VisibleClipBounds.Height;
-                rectPage.Height = e.Graphics.VisibleClipBounds.Width;
+                rectPage.X = bounds.Y;
+                rectPage.Y = bounds.X;
+                rectPage.Width = bounds.Height;
+                rectPage.Height = bounds.Width;
             }
             // Keep a 30-unit border on every side. For a clip of 1100 by 800 this leaves 1040 by
             // 740 for the cells.

@@ -6,6 +6,8 @@ using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using NUnit.Framework;
 
@@ -231,6 +233,28 @@ namespace tekito.Tests
             Assert.IsTrue(Document.DefaultPageSettings.Landscape);
             Assert.AreEqual(1, Get<int>("addStamp"));
             Assert.AreEqual(1, Get<int>("autoRotate"));
+        }
+
+        [Test]
+        public void PrintSendsAllPagesToThePrinter()
+        {
+            string printed = Environment.GetEnvironmentVariable("TEKITO_PRINT_FILE") ?? "/tmp/tekito-print.ps";
+            File.Delete(printed);
+            Add(9);
+            // The preview renders first, as it does when the program goes idle.
+            Call("OnIdle", null, EventArgs.Empty);
+            for (int i = 0; i < 5; i++) Application.DoEvents();
+            Answer(dialog => ((IButtonControl)dialog.AcceptButton).PerformClick());
+            Get<ToolStripButton>("buttonPrint").PerformClick();
+
+            for (int i = 0; i < 120 && !File.Exists(printed); i++) Thread.Sleep(500);
+            Thread.Sleep(1000);
+            string[] lines = File.ReadAllLines(printed, Encoding.ASCII);
+            Assert.AreEqual(2, lines.Count(l => l.StartsWith("%%Page:")));
+            // The drawn area covers at least half of an A4 page (595 by 842 points), not a corner of it.
+            int[] box = lines.Last(l => l.StartsWith("%%BoundingBox:") && !l.Contains("atend"))
+                .Substring(14).Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToArray();
+            Assert.Greater((box[2] - box[0]) * (box[3] - box[1]), 595 * 842 / 2);
         }
 
         [TestCase(1, 0, 5, 5, 190, 230)]

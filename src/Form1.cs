@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Text;
 using System.Drawing;
 using System.Drawing.Printing;
@@ -655,11 +656,13 @@ namespace tekito
 		private void buttonDelete_Click(object sender, EventArgs e)
 		{
 			bool removed = false;
-			// Removing by SelectedIndex until none is left handles any multi-selection. Each
-			// removal shifts the remaining indices, so a fixed index list could not be used.
-			while( this.listBox1.SelectedIndex > -1 )
+			// The selected indices are taken first and removed from the highest down, so no
+			// removal shifts an index that is still to be removed.
+			int[] selected = new int[this.listBox1.SelectedIndices.Count];
+			this.listBox1.SelectedIndices.CopyTo(selected, 0);
+			for( int i = selected.Length - 1; i > -1; i-- )
 			{
-				this.listBox1.Items.RemoveAt(this.listBox1.SelectedIndex);
+				this.listBox1.Items.RemoveAt(selected[i]);
 				removed = true;
 			}
 			if( this.listBox1.Items.Count == 0 )
@@ -679,12 +682,15 @@ namespace tekito
 			if( listBox1.SelectedItems.Count > 0 && listBox1.Items.IndexOf(listBox1.SelectedItems[0]) > 0 )
 			{
 				bool moved = false;
+				// The selection is copied first: the list does not always carry it along with
+				// moved items, so it is set again from the copy after the loop.
+				ArrayList selected = new ArrayList(listBox1.SelectedItems);
 				// This goes upward from index 1, swapping each selected item with the one above
 				// it. A block of selected items moves up together, and an item already at the top
 				// is never chosen because the loop starts at 1.
 				for( int i = 1; i < listBox1.Items.Count; i++ )
 				{
-					if( listBox1.SelectedItems.IndexOf( listBox1.Items[ i ] ) > -1 )
+					if( selected.Contains( listBox1.Items[ i ] ) )
 					{
 						object temp = listBox1.Items[ i - 1 ];
 						listBox1.Items.RemoveAt( i - 1 );
@@ -694,6 +700,8 @@ namespace tekito
 				}
 				if( moved )
 				{	// 何か変わったら更新
+					for( int i = 0; i < listBox1.Items.Count; i++ )
+						listBox1.SetSelected( i, selected.Contains( listBox1.Items[ i ] ) );
 					// 項目上移動ボタン
 					this.buttonUp.Enabled =
 						(listBox1.SelectedItems.Count > 0 && listBox1.Items.IndexOf(listBox1.SelectedItems[0]) > 0);
@@ -713,11 +721,12 @@ namespace tekito
 			if( listBox1.SelectedItems.Count > 0 && listBox1.Items.IndexOf(listBox1.SelectedItems[listBox1.SelectedItems.Count - 1]) < listBox1.Items.Count - 1 )
 			{	// 下を選択している場合は後ろから循環させると効率が良い
 				bool moved = false;
+				ArrayList selected = new ArrayList(listBox1.SelectedItems);
 				// This goes downward from the second-to-last item so that a selected block moves
 				// down as a unit without passing over its own members.
 				for( int i = listBox1.Items.Count - 2; i > -1; i-- )
 				{
-					if( listBox1.SelectedItems.IndexOf( listBox1.Items[ i ] ) > -1 )
+					if( selected.Contains( listBox1.Items[ i ] ) )
 					{
 						object temp = listBox1.Items[ i + 1 ];
 						listBox1.Items.RemoveAt( i + 1 );
@@ -727,6 +736,8 @@ namespace tekito
 				}
 				if( moved )
 				{	// 何か変わったら更新
+					for( int i = 0; i < listBox1.Items.Count; i++ )
+						listBox1.SetSelected( i, selected.Contains( listBox1.Items[ i ] ) );
 					// 項目上移動ボタン
 					this.buttonUp.Enabled =
 						(listBox1.SelectedItems.Count > 0 && listBox1.Items.IndexOf(listBox1.SelectedItems[0]) > 0);

@@ -132,7 +132,7 @@ namespace tekito.Tests
         [Test]
         public void UpAndDownMoveTheSelectionAsABlock()
         {
-            foreach (string name in new string[] { "a.png", "b.png", "c.png", "d.png" }) Call("AcceptFile", Photo(name, 40, 30));
+            foreach (string name in new string[] { "a.png", "b.png", "c.png", "d.png", "e.png" }) Call("AcceptFile", Photo(name, 40, 30));
             ToolStripButton up = Get<ToolStripButton>("buttonUp");
             ToolStripButton down = Get<ToolStripButton>("buttonDown");
             List.ClearSelected();
@@ -140,31 +140,29 @@ namespace tekito.Tests
             Assert.IsFalse(up.Enabled);
             Assert.IsTrue(down.Enabled);
             List.ClearSelected();
-            List.SetSelected(3, true);
+            List.SetSelected(4, true);
             Assert.IsTrue(up.Enabled);
             Assert.IsFalse(down.Enabled);
 
-            List.ClearSelected();
-            List.SetSelected(1, true);
-            List.SetSelected(2, true);
+            // A block that reaches the end moves as a block, and the selection goes with it.
+            List.SetSelected(3, true);
             up.PerformClick();
-            CollectionAssert.AreEqual(new string[] { "b.png", "c.png", "a.png", "d.png" }, Names());
-
-            // Mono's ListBox does not carry the selection along with moved items, so the block is
-            // chosen again.
-            List.ClearSelected();
-            List.SetSelected(0, true);
-            List.SetSelected(1, true);
+            CollectionAssert.AreEqual(new string[] { "a.png", "b.png", "d.png", "e.png", "c.png" }, Names());
+            CollectionAssert.AreEqual(new int[] { 2, 3 }, List.SelectedIndices);
+            Assert.IsTrue(down.Enabled);
             down.PerformClick();
-            CollectionAssert.AreEqual(new string[] { "a.png", "b.png", "c.png", "d.png" }, Names());
+            CollectionAssert.AreEqual(new string[] { "a.png", "b.png", "c.png", "d.png", "e.png" }, Names());
+            CollectionAssert.AreEqual(new int[] { 3, 4 }, List.SelectedIndices);
+            Assert.IsFalse(down.Enabled);
         }
 
         [Test]
         public void DeleteButtonAndKeyRemoveTheSelection()
         {
-            Add(2);
+            Add(3);
             List.ClearSelected();
             List.SetSelected(0, true);
+            List.SetSelected(2, true);
             Get<ToolStripButton>("buttonDelete").PerformClick();
             CollectionAssert.AreEqual(new string[] { "p1.png" }, Names());
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Text;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
@@ -145,7 +146,13 @@ namespace tekito
                                 // left and right and 1 unit above and below, so the text stays
                                 // readable on dark photos.
                                 e.Graphics.FillRectangle(bg, x - 2, y - 1, size.Width + 4, size.Height + 2);
+                                // A printer Graphics with an empty clip (libgdiplus) draws text as if its
+                                // unit were points, not 1/100 inch: a scale of 72/100 puts it where it was measured.
+                                GraphicsState state = e.Graphics.Save();
+                                if (e.Graphics.VisibleClipBounds.IsEmpty)
+                                    e.Graphics.ScaleTransform(0.72f, 0.72f);
                                 e.Graphics.DrawString(dateText, font, brush, x, y);
+                                e.Graphics.Restore(state);
                             }
                         }
                     }

@@ -238,7 +238,8 @@ namespace tekito.Tests
         {
             string printed = Environment.GetEnvironmentVariable("TEKITO_PRINT_FILE") ?? "/tmp/tekito-print.ps";
             File.Delete(printed);
-            Add(9);
+            // Flat photos leave their cells white below them, where only a stamp puts anything dark.
+            for (int i = 0; i < 9; i++) Call("AcceptFile", Photo("p" + i + ".png", 40, 10));
             // The preview renders first, as it does when the program goes idle.
             Call("OnIdle", null, EventArgs.Empty);
             for (int i = 0; i < 5; i++) Application.DoEvents();
@@ -250,9 +251,24 @@ namespace tekito.Tests
             string[] lines = File.ReadAllLines(printed, Encoding.ASCII);
             Assert.AreEqual(2, lines.Count(l => l.StartsWith("%%Page:")));
             // The drawn area covers at least half of an A4 page (595 by 842 points), not a corner of it.
-            int[] box = lines.Last(l => l.StartsWith("%%BoundingBox:") && !l.Contains("atend"))
-                .Substring(14).Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToArray();
+            int[] box = lines.Where(l => l.StartsWith("%%PageBoundingBox:"))
+                .Select(l => l.Substring(18).Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(int.Parse).ToArray())
+                .OrderBy(b => (b[2] - b[0]) * (b[3] - b[1])).Last();
             Assert.Greater((box[2] - box[0]) * (box[3] - box[1]), 595 * 842 / 2);
+
+            // The last cell of page 1 has its stamp's text in its bottom-right corner. At 100 dpi a
+            // pixel is a page unit.
+            string png = Path.Combine(dir, "page.png");
+            Process.Start("gs", "-q -dNOPAUSE -dBATCH -dLastPage=1 -sDEVICE=pnggray -r100 -sOutputFile=" + png + " " + printed).WaitForExit();
+            RectangleF cell = (RectangleF)Call("GetRectangle", RectangleF.Inflate(new RectangleF(0, 0, 827, 1169), -30, -30), 5f, 8, 7);
+            int dark = 0;
+            using (Bitmap page = new Bitmap(png))
+            {
+                for (int x = (int)cell.Right - 100; x < cell.Right; x++)
+                    for (int y = (int)cell.Bottom - 20; y < cell.Bottom; y++)
+                        if (page.GetPixel(x, y).GetBrightness() < 0.5f) dark++;
+            }
+            Assert.Greater(dark, 20);
         }
 
         [TestCase(1, 0, 5, 5, 190, 230)]

@@ -146,8 +146,9 @@ namespace tekito
                                 // left and right and 1 unit above and below, so the text stays
                                 // readable on dark photos.
                                 e.Graphics.FillRectangle(bg, x - 2, y - 1, size.Width + 4, size.Height + 2);
-                                // A printer Graphics with an empty clip (libgdiplus) draws text as if its
-                                // unit were points, not 1/100 inch: a scale of 72/100 puts it where it was measured.
+                                // A printer Graphics with an empty clip (libgdiplus) draws text as
+                                // if its unit were points, not 1/100 inch: a scale of 72/100 puts
+                                // the text where it was measured.
                                 GraphicsState state = e.Graphics.Save();
                                 if (e.Graphics.VisibleClipBounds.IsEmpty)
                                     e.Graphics.ScaleTransform(0.72f, 0.72f);

@@ -157,6 +157,7 @@ namespace tekito
                             }
                         }
                     }
+                    bitmap.Dispose();
                 }
             }
 
@@ -508,7 +509,8 @@ namespace tekito
             if (form2.ShowDialog() == DialogResult.OK)
             {
 				// 用紙サイズを設定
-				printDocument1.DefaultPageSettings.PaperSize = PSCollection[ form2.comboBox1.SelectedIndex ];
+				if (form2.comboBox1.SelectedIndex >= 0)
+					printDocument1.DefaultPageSettings.PaperSize = PSCollection[ form2.comboBox1.SelectedIndex ];
 
                 // 親の枚数
                 if (form2.radioButton1.Checked)
@@ -568,6 +570,7 @@ namespace tekito
 					autoRotate = 2;	// 高いものは注視しない
 				}
 			}
+			form2.Dispose();
 
             redrawPreview();
         }

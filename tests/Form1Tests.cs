@@ -231,6 +231,12 @@ namespace tekito.Tests
             Assert.IsTrue(Document.DefaultPageSettings.Landscape);
             Assert.AreEqual(1, Get<int>("addStamp"));
             Assert.AreEqual(1, Get<int>("autoRotate"));
+
+            // A paper that the printer does not list is shown unchosen, and OK keeps it.
+            Document.DefaultPageSettings.PaperSize = new PaperSize("Custom", 300, 400);
+            Answer(dialog => ((IButtonControl)dialog.AcceptButton).PerformClick());
+            Get<ToolStripButton>("buttonSetting").PerformClick();
+            Assert.AreEqual("Custom", Document.DefaultPageSettings.PaperSize.PaperName);
         }
 
         [Test]

@@ -31,7 +31,7 @@ namespace tekito
             // 2000-01-01. A build part of 100 shows as 2000年4月10日版.
             FileVersionInfo vi = FileVersionInfo.GetVersionInfo(Application.ExecutablePath);
             DateTime base_date = new DateTime(2000, 1, 1);			// 日付ベース
-            base_date = base_date.AddDays((double)vi.FileBuildPart);
+            base_date = base_date.AddDays(vi.FileBuildPart);
             this.Text = vi.FileDescription + " " + string.Format("{0}年{1}月{2}日版",
                 base_date.Year, base_date.Month, base_date.Day);	// バージョン表示作成
 
@@ -228,11 +228,11 @@ namespace tekito
             redrawPreview();
         }
 
-        private Bitmap GetBitmap(int value)
+        private Bitmap GetBitmap(int index)
         {
             try
             {
-                Bitmap bitmap = new Bitmap((string)listBox1.Items[value]);
+                Bitmap bitmap = new Bitmap((string)listBox1.Items[index]);
 
                 // Only portrait images are turned, so that they fill the wide cells better. Square
                 // and landscape images are kept as they are.
